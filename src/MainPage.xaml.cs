@@ -20,8 +20,8 @@ namespace RadHtmlPlaceholderAndJavascript
             HtmlElement myIFrame = (HtmlElement)RadHtmlPlaceholder1.HtmlPresenter.Children[0];
             myIFrame.SetAttribute("id", "myIFrame");
 
-            string functionName = "document.getElementById('myIFrame').contentWindow.test();";
-            HtmlPage.Window.Eval(functionName);
+            string script = "document.getElementById('myIFrame').contentWindow.test();";
+            HtmlPage.Window.Eval(script);
         }
 
         private void Button_Click_1(object sender, RoutedEventArgs e)
